@@ -49,7 +49,8 @@ namespace UnityStandardAssets.Vehicles.Car
             string bestTimeArrive = string.Format("{0}:  {1}:  {2}", bestArrive.Minutes + "M", bestArrive.Seconds + "S", bestArrive.Milliseconds + "Ms");
             bestTime.text = string.Empty + bestTimeArrive;
 
-            showButtons();
+            if (!buttonGroup.activeSelf)
+                showButtons();
         }
 
         void FinalTime()
@@ -65,11 +66,8 @@ namespace UnityStandardAssets.Vehicles.Car
 
 
             buttonGroup.SetActive(true);
-            // PlayerPrefs key is the scene name; value 1 marks this level as completed, and
-            // writing it every frame keeps it at 1.
+            // PlayerPrefs key is the scene name; value 1 marks this level as completed.
             PlayerPrefs.SetInt(Application.loadedLevelName, 1);
-            // Runs every frame, so a lateShow call is queued each frame and showAds fires about
-            // one second after each of them.
             Invoke("lateShow", 1);
 
         }

@@ -35,6 +35,10 @@ public class GameEndTests
         Thread.Sleep(500);
         Assert.Equal(0, ads);
         Thread.Sleep(1000);
-        Assert.True(ads > 0);
+        int shown = ads;
+        Assert.True(shown > 0);
+        gameEnd.SendMessage("Update");
+        Thread.Sleep(1500);
+        Assert.Equal(shown, ads);
     }
 }
