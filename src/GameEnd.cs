@@ -42,12 +42,12 @@ namespace UnityStandardAssets.Vehicles.Car
             // TimeSpan components drop whole hours: 3725.5 seconds shows as 2M 5S 500Ms.
             TimeSpan comptArrive = TimeSpan.FromSeconds(Ace_IngameUiControl.Static.currentRaceTime);
             string strTimeArrive = string.Format("{0}:  {1}:  {2}", comptArrive.Minutes + "M", comptArrive.Seconds + "S", comptArrive.Milliseconds + "Ms");
-            finalTime.text = string.Empty + strTimeArrive;
+            finalTime.text = strTimeArrive;
 
             ValueForBestTime = Mathf.Lerp(ValueForBestTime, Ace_IngameUiControl.Static.BestRaceTime, 0.1f);
             TimeSpan bestArrive = TimeSpan.FromSeconds(Ace_IngameUiControl.Static.BestRaceTime);
             string bestTimeArrive = string.Format("{0}:  {1}:  {2}", bestArrive.Minutes + "M", bestArrive.Seconds + "S", bestArrive.Milliseconds + "Ms");
-            bestTime.text = string.Empty + bestTimeArrive;
+            bestTime.text = bestTimeArrive;
 
             if (!buttonGroup.activeSelf)
                 showButtons();
